@@ -49,6 +49,8 @@ sealed partial class KeyboardNavigator : BaseForm
                     }
                 }
             }
+            else
+                leftKeyHeld = false;
 
             if (GetAsyncKeyState(39L) != 0) // Freccia destra
             {
@@ -72,6 +74,8 @@ sealed partial class KeyboardNavigator : BaseForm
                     }
                 }
             }
+            else
+                rightKeyHeld = false;
         }
     }
 }
