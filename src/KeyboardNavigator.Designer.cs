@@ -13,18 +13,18 @@ sealed partial class KeyboardNavigator : BaseForm
         {
             int i = 1; do
             {
-                if ((GetAsyncKeyState(Strings.Asc(Conversions.ToString(i))) != 0 | GetAsyncKeyState(checked(97 + i - 1)) != 0) & !(resultsView.CoverBoxes[checked(i - 1)].StateCommon.Back.Image == null))
+                if ((GetAsyncKeyState(Strings.Asc(Conversions.ToString(i))) != 0 | GetAsyncKeyState(97 + i - 1) != 0) & !(resultsView.CoverBoxes[i - 1].StateCommon.Back.Image == null))
                 {
                     Trace.WriteLine(GetSearchBox().Focused);
                     if (!(GetSearchBox().Stato == 0) & !(GetArtistBox().Stato == 0) & !(GetAlbumBox().Stato == 0) & !(GetTitleBox().Stato == 0) & !(GetPathBox().Stato == 0))
                     {
                         GetCoverCheckSet().CheckedIndex = (-1);
                         selectionFromKeyboard = true;
-                        GetCoverCheckSet().CheckedIndex = checked(i - 1);
+                        GetCoverCheckSet().CheckedIndex = i - 1;
                     }
                 }
 
-                i = checked(i + 1);
+                i++;
             }
             while (i <= 6);
             if (GetAsyncKeyState(37L) != 0) // Freccia Sinistra
@@ -39,7 +39,7 @@ sealed partial class KeyboardNavigator : BaseForm
                 }
                 else
                 {
-                    keyRepeatCount = checked(keyRepeatCount + 1);
+                    keyRepeatCount++;
                     if (keyRepeatCount > 3)
                     {
                         keyRepeatCount = 0;
@@ -64,7 +64,7 @@ sealed partial class KeyboardNavigator : BaseForm
                 }
                 else
                 {
-                    keyRepeatCount = checked(keyRepeatCount + 1);
+                    keyRepeatCount++;
                     if (keyRepeatCount > 3)
                     {
                         keyRepeatCount = 0;
