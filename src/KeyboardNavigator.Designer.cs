@@ -18,7 +18,7 @@ sealed partial class KeyboardNavigator : BaseForm
                     Trace.WriteLine(GetSearchBox().Focused);
                     if (!(GetSearchBox().Stato == 0) & !(GetArtistBox().Stato == 0) & !(GetAlbumBox().Stato == 0) & !(GetTitleBox().Stato == 0) & !(GetPathBox().Stato == 0))
                     {
-                        GetCoverCheckSet().CheckedIndex = (-1);
+                        GetCoverCheckSet().CheckedIndex = -1;
                         selectionFromKeyboard = true;
                         GetCoverCheckSet().CheckedIndex = i - 1;
                     }
